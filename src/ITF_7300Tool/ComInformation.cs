@@ -36,20 +36,20 @@ namespace ITF_7300Tool
 
 			ComIniDataList.Clear();
 
-			string stest;
+			string sline;
 			int ipos1, ipos2, ipos3;
 			SIniFileData sdatatmp;
 			StreamReader srdata = new StreamReader(sFileName, System.Text.Encoding.Default);
-			while ((stest = srdata.ReadLine()) != null)
+			while ((sline = srdata.ReadLine()) != null)
 			{
-				ipos1 = stest.IndexOfAny(new char[] { '=' });
+				ipos1 = sline.IndexOfAny(new char[] { '=' });
 				if (ipos1 == -1) { continue; }
 
-				sdatatmp.sName = stest.Substring(0, ipos1 - 1);
+				sdatatmp.sName = sline.Substring(0, ipos1 - 1);
 				sdatatmp.sName = sdatatmp.sName.Trim();				//文字列前後のスペース消去
-				ipos2 = stest.IndexOfAny(new char[] { '"' });					//文字列の前の"
-				ipos3 = stest.LastIndexOfAny(new char[] { '"' });				//文字列の後に付いている"
-				sdatatmp.sValue = stest.Substring(ipos2 + 1, ipos3 - ipos2 - 1);
+				ipos2 = sline.IndexOfAny(new char[] { '"' });					//文字列の前の"
+				ipos3 = sline.LastIndexOfAny(new char[] { '"' });				//文字列の後に付いている"
+				sdatatmp.sValue = sline.Substring(ipos2 + 1, ipos3 - ipos2 - 1);
 				ComIniDataList.Add(sdatatmp);
 			}
 			srdata.Close();
@@ -66,20 +66,20 @@ namespace ITF_7300Tool
 		{
 			ComIniDataList.Clear();
 
-			string stest;
+			string sline;
 			int ipos1, ipos2, ipos3;
 			SIniFileData sdatatmp;
 			StreamReader srdata = new StreamReader(sStream, System.Text.Encoding.Default);
-			while ((stest = srdata.ReadLine()) != null)
+			while ((sline = srdata.ReadLine()) != null)
 			{
-				ipos1 = stest.IndexOfAny(new char[] { '=' });
+				ipos1 = sline.IndexOfAny(new char[] { '=' });
 				if (ipos1 == -1) { continue; }
 
-				sdatatmp.sName = stest.Substring(0, ipos1 - 1);
+				sdatatmp.sName = sline.Substring(0, ipos1 - 1);
 				sdatatmp.sName = sdatatmp.sName.Trim();				//文字列前後のスペース消去
-				ipos2 = stest.IndexOfAny(new char[] { '"' });					//文字列の前の"
-				ipos3 = stest.LastIndexOfAny(new char[] { '"' });				//文字列の後に付いている"
-				sdatatmp.sValue = stest.Substring(ipos2 + 1, ipos3 - ipos2 - 1);
+				ipos2 = sline.IndexOfAny(new char[] { '"' });					//文字列の前の"
+				ipos3 = sline.LastIndexOfAny(new char[] { '"' });				//文字列の後に付いている"
+				sdatatmp.sValue = sline.Substring(ipos2 + 1, ipos3 - ipos2 - 1);
 				ComIniDataList.Add(sdatatmp);
 			}
 			srdata.Close();
