@@ -103,7 +103,7 @@ namespace ITF_7300Tool
            this.btHDMI_edid = 0x11;   //7300 HDMI EDIDの変更
            this.btacquisitionstarttime = 0x06;   //7300 Acquisition StartTimeの変更
 
-           String[,] TABLE = new String[,]{{"00","1920x1200p"},
+           this.HDMI_edid_write_TABLE = new String[,]{{"00","1920x1200p"},
                                               {"01","1920x1080p"},
                                               {"02","1920x1080i"},
                                               {"03","1680x1050p"},
@@ -121,7 +121,6 @@ namespace ITF_7300Tool
                                               {"15","1024x 768p"},
                                               {"16"," 800x 600p"}};
 
-            this.HDMI_edid_write_TABLE = TABLE;
 
 
         }
